@@ -11,7 +11,7 @@ namespace LightSwitchApplication.Implementation
     
     [DebuggerNonUserCode()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.LightSwitch.BuildTasks.CodeGen", "12.0.0.0")]
-    public class ApplicationDataServiceImplementation : Microsoft.LightSwitch.ServerGenerated.Implementation.DataServiceImplementation<LightSwitchApplication.ApplicationData>
+    public class ApplicationDataServiceImplementation : Microsoft.LightSwitch.ServerGenerated.Implementation.DataServiceImplementation<LightSwitchApplication.Implementation.ApplicationData>
     {
         
         public ApplicationDataServiceImplementation(IDataService dataService) : 
@@ -35,10 +35,10 @@ namespace LightSwitchApplication.Implementation
             return base.CreateObject(type);
         }
         
-        protected override LightSwitchApplication.ApplicationData CreateObjectContext()
+        protected override LightSwitchApplication.Implementation.ApplicationData CreateObjectContext()
         {
             string assemblyName = Assembly.GetExecutingAssembly().GetName().Name;
-            return new LightSwitchApplication.ApplicationData(this.GetEntityConnectionString("_IntrinsicData", (((("res://" + assemblyName) 
+            return new LightSwitchApplication.Implementation.ApplicationData(this.GetEntityConnectionString("_IntrinsicData", (((("res://" + assemblyName) 
                                     + ("/ApplicationData.csdl|res://" + assemblyName)) 
                                     + ("/ApplicationData.ssdl|res://" + assemblyName)) 
                                     + "/ApplicationData.msl"), "System.Data.SqlClient", true));
