@@ -1,5 +1,5 @@
 [assembly: global::System.Data.Objects.DataClasses.EdmSchemaAttribute()]
-[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("LightSwitchApplication.Model", "FK_Clients_ToClients", "City", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::LightSwitchApplication.City), "Clients", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::LightSwitchApplication.Client))]
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("LightSwitchApplication", "Client_City", "City", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::LightSwitchApplication.Implementation.City), "Client", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::LightSwitchApplication.Implementation.Client))]
 [assembly: global::System.Reflection.AssemblyVersionAttribute("1.0.0.0")]
 
 namespace LightSwitchApplication.Implementation
