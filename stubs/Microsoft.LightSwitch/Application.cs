@@ -15,11 +15,7 @@ namespace Microsoft.LightSwitch.Details.Framework.Base
                 this.initialized = initialized;
             }
 
-            internal void Initialized(TApplication application)
-            {
-                Internal.Host.Ran(Name + "_Initialized");
-                initialized(application);
-            }
+            internal void Initialized(TApplication application) => Internal.Host.Run(initialized)(application);
         }
     }
 }

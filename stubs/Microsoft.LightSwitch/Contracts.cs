@@ -119,13 +119,17 @@ namespace Microsoft.LightSwitch.Internal
         Type GetImplementationType(Type definitionType);
     }
 
-    // What the application's MEF exports hand the runtime, and the trace of each rule it runs.
+    // What the application's MEF exports hand the runtime, and the trace of each generated rule it runs.
     internal static class Host
     {
         internal static IDataServiceFactory DataServiceFactory;
         internal static ITypeMappingProvider TypeMapping;
 
-        internal static void Ran(string rule) => Trace.WriteLine(rule, "Microsoft.LightSwitch");
+        internal static T Run<T>(T rule) where T : Delegate
+        {
+            Trace.WriteLine(rule.Method.Name.TrimStart('_'), "Microsoft.LightSwitch");
+            return rule;
+        }
     }
 }
 

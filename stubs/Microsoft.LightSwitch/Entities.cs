@@ -65,17 +65,9 @@ namespace Microsoft.LightSwitch.Details.Framework.Base
                 this.created = created;
             }
 
-            TEntity IEntityType<TEntity>.CreateNew(EntitySet<TEntity> entitySet)
-            {
-                Host.Ran(Name + "_CreateNew");
-                return createNew(entitySet);
-            }
+            TEntity IEntityType<TEntity>.CreateNew(EntitySet<TEntity> entitySet) => createNew(entitySet);
 
-            void IEntityType<TEntity>.Created(TEntity entity)
-            {
-                Host.Ran(Name + "_Created");
-                created(entity);
-            }
+            void IEntityType<TEntity>.Created(TEntity entity) => Host.Run(created)(entity);
         }
 
         public static void Initialize(TEntity entity)

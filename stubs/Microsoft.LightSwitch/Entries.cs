@@ -102,12 +102,10 @@ namespace Microsoft.LightSwitch.Details.Framework.Base
 
         internal void SetValue(TEntity entity, T value)
         {
-            Internal.Host.Ran(Name + "_ComputeIsReadOnly");
-            if (computeIsReadOnly(entity))
+            if (Internal.Host.Run(computeIsReadOnly)(entity))
                 throw new InvalidOperationException(Name + " is read-only.");
             SetImplementationValue(entity.Details, value);
-            Internal.Host.Ran(Name + "_OnValueChanged");
-            onValueChanged(entity);
+            Internal.Host.Run(onValueChanged)(entity);
         }
 
         internal abstract object Read(TDetails details);
@@ -120,11 +118,7 @@ namespace Microsoft.LightSwitch.Details.Framework.Base
 
         void Internal.IColumn<TEntity, TDetails>.Write(TDetails details, object value) => Write(details, value);
 
-        void Internal.IColumn<TEntity, TDetails>.Validate(TEntity entity)
-        {
-            Internal.Host.Ran(Name + "_Validate");
-            validate(entity, new EntityValidationResultsBuilder());
-        }
+        void Internal.IColumn<TEntity, TDetails>.Validate(TEntity entity) => Internal.Host.Run(validate)(entity, new EntityValidationResultsBuilder());
     }
 }
 
@@ -298,10 +292,6 @@ namespace Microsoft.LightSwitch.Details.Framework.Server
     // The data service's rules for one entity set, indexed by EntityState (reading, inserting, updating, deleting).
     public sealed class EntitySetEntry<TDataService, TEntity> : DetailsEntry, ISetRules<TEntity>
     {
-        static readonly string[] CanNames = { "CanRead", "CanInsert", "CanUpdate", "CanDelete" };
-        static readonly string[] BeforeNames = { null, "Inserting", "Updating", "Deleting" };
-        static readonly string[] AfterNames = { null, "Inserted", "Updated", "Deleted" };
-
         readonly Func<TDataService, bool>[] can;
         readonly Action<TDataService, TEntity>[] before;
         readonly Action<TDataService, TEntity>[] after;
@@ -325,35 +315,16 @@ namespace Microsoft.LightSwitch.Details.Framework.Server
 
         string ISetRules<TEntity>.Name => Name;
 
-        bool ISetRules<TEntity>.Can(object service, EntityState state)
-        {
-            Host.Ran(Name + "_" + CanNames[(int)state]);
-            return can[(int)state]((TDataService)service);
-        }
+        bool ISetRules<TEntity>.Can(object service, EntityState state) => Host.Run(can[(int)state])((TDataService)service);
 
         void ISetRules<TEntity>.Validate(object service, TEntity entity)
-        {
-            Host.Ran(Name + "_Validate");
-            validate((TDataService)service, entity, new EntitySetValidationResultsBuilder());
-        }
+            => Host.Run(validate)((TDataService)service, entity, new EntitySetValidationResultsBuilder());
 
-        void ISetRules<TEntity>.Before(object service, TEntity entity, EntityState state)
-        {
-            Host.Ran(Name + "_" + BeforeNames[(int)state]);
-            before[(int)state]((TDataService)service, entity);
-        }
+        void ISetRules<TEntity>.Before(object service, TEntity entity, EntityState state) => Host.Run(before[(int)state])((TDataService)service, entity);
 
-        void ISetRules<TEntity>.After(object service, TEntity entity, EntityState state)
-        {
-            Host.Ran(Name + "_" + AfterNames[(int)state]);
-            after[(int)state]((TDataService)service, entity);
-        }
+        void ISetRules<TEntity>.After(object service, TEntity entity, EntityState state) => Host.Run(after[(int)state])((TDataService)service, entity);
 
-        Expression<Func<TEntity, bool>> ISetRules<TEntity>.Filter(object service)
-        {
-            Host.Ran(Name + "_Filter");
-            return filter((TDataService)service);
-        }
+        Expression<Func<TEntity, bool>> ISetRules<TEntity>.Filter(object service) => Host.Run(filter)((TDataService)service);
     }
 
     public sealed class OperationEntry<TDataService> : DetailsEntry, IOperationRules
@@ -374,29 +345,14 @@ namespace Microsoft.LightSwitch.Details.Framework.Server
 
         string IOperationRules.Name => Name;
 
-        bool IOperationRules.CanExecute(object service, bool result)
-        {
-            Host.Ran(Name + "_CanExecute");
-            return canExecute((TDataService)service, result);
-        }
+        bool IOperationRules.CanExecute(object service, bool result) => Host.Run(canExecute)((TDataService)service, result);
 
-        void IOperationRules.Executing(object service, object[] arguments)
-        {
-            Host.Ran(Name + "_Executing");
-            executing((TDataService)service, arguments);
-        }
+        void IOperationRules.Executing(object service, object[] arguments) => Host.Run(executing)((TDataService)service, arguments);
 
-        void IOperationRules.Executed(object service, object[] arguments)
-        {
-            Host.Ran(Name + "_Executed");
-            executed((TDataService)service, arguments);
-        }
+        void IOperationRules.Executed(object service, object[] arguments) => Host.Run(executed)((TDataService)service, arguments);
 
         void IOperationRules.Failed(object service, object[] arguments, Exception exception)
-        {
-            Host.Ran(Name + "_Failed");
-            failed((TDataService)service, arguments, exception);
-        }
+            => Host.Run(failed)((TDataService)service, arguments, exception);
     }
 
     public sealed class QueryEntry<TDataService> : DetailsEntry, IQueryRules
@@ -413,22 +369,10 @@ namespace Microsoft.LightSwitch.Details.Framework.Server
             this.failed = failed;
         }
 
-        void IQueryRules.Executing(object service)
-        {
-            Host.Ran("Query_Executing");
-            executing((TDataService)service, new QueryExecutingDescriptor());
-        }
+        void IQueryRules.Executing(object service) => Host.Run(executing)((TDataService)service, new QueryExecutingDescriptor());
 
-        void IQueryRules.Executed(object service)
-        {
-            Host.Ran("Query_Executed");
-            executed((TDataService)service, new QueryExecutedDescriptor());
-        }
+        void IQueryRules.Executed(object service) => Host.Run(executed)((TDataService)service, new QueryExecutedDescriptor());
 
-        void IQueryRules.Failed(object service)
-        {
-            Host.Ran("Query_Failed");
-            failed((TDataService)service, new QueryExecuteFailedDescriptor());
-        }
+        void IQueryRules.Failed(object service) => Host.Run(failed)((TDataService)service, new QueryExecuteFailedDescriptor());
     }
 }
