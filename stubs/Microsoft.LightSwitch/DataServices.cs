@@ -45,10 +45,9 @@ namespace Microsoft.LightSwitch.Details.Framework.Base
     {
         internal TDataService Service;
         readonly List<IEntitySetRuntime> sets = new List<IEntitySetRuntime>();
+        IDataServiceImplementation implementation;
 
         public IDataWorkspace DataWorkspace { get; private set; }
-
-        internal IDataServiceImplementation Implementation { get; private set; }
 
         public static EntitySet<TEntity> GetValue<TEntity>(TDataService dataService, DataServiceEntitySetProperty<TDataService, TDetails, TEntity>.Entry entry)
             where TEntity : class
@@ -92,12 +91,12 @@ namespace Microsoft.LightSwitch.Details.Framework.Base
 
         IDataService IDataServiceRuntime.DataService => Service;
 
-        IDataServiceImplementation IDataServiceRuntime.Implementation => Implementation;
+        IDataServiceImplementation IDataServiceRuntime.Implementation => implementation;
 
         void IDataServiceRuntime.Attach(IDataWorkspace dataWorkspace, IDataServiceImplementation implementation)
         {
             DataWorkspace = dataWorkspace;
-            Implementation = implementation;
+            this.implementation = implementation;
         }
 
         EntitySet<T> IDataServiceRuntime.SetOf<T>() => SetOf<T>();

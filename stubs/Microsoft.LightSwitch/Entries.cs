@@ -42,8 +42,6 @@ namespace Microsoft.LightSwitch.Details.Framework.Base
             lock (entries)
                 return entries.TryGetValue(owner, out var list) ? list.OfType<T>().ToList() : new List<T>();
         }
-
-        internal virtual object GetItem(object details) => throw new NotSupportedException(Name);
     }
 
     public abstract class DetailsEntry<TDetails, TData> : DetailsEntry where TData : class, new()
@@ -64,14 +62,14 @@ namespace Microsoft.LightSwitch.Details.Framework.Base
             return result;
         }
 
-        internal override object GetItem(object details) => DataOf((TDetails)details);
+        internal virtual object GetItem(TDetails details) => DataOf(details);
     }
 
     public abstract class DetailsSet<TDetails>
     {
         internal TDetails Details;
 
-        protected object GetItem(DetailsEntry entry) => entry.GetItem(Details);
+        protected object GetItem<TData>(DetailsEntry<TDetails, TData> entry) where TData : class, new() => entry.GetItem(Details);
 
         internal static TSet Of<TSet>(ref TSet set, TDetails details) where TSet : DetailsSet<TDetails>, new()
             => set ?? (set = new TSet { Details = details });
@@ -240,10 +238,10 @@ namespace Microsoft.LightSwitch.Details.Framework
         {
             public Entry(string name, DetailsStub<TDetails, Data> stub) : base(name, stub) { }
 
-            internal override object GetItem(object details)
+            internal override object GetItem(TDetails details)
             {
-                var method = DataOf((TDetails)details);
-                method.details = (TDetails)details;
+                var method = DataOf(details);
+                method.details = details;
                 method.entry = this;
                 return method;
             }
