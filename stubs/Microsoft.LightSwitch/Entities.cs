@@ -236,7 +236,9 @@ namespace Microsoft.LightSwitch.Framework
 
         static IEntityDetails DetailsOf(T entity) => ((IEntityObject)entity).Details;
 
-        static IEntityType<T> Type => DetailsEntry.Of<IEntityType<T>>(typeof(T)).Single();
+        static IEntityType<T> type;
+
+        static IEntityType<T> Type => type ?? (type = DetailsEntry.Of<IEntityType<T>>(typeof(T)).Single());
 
         ISetRules<T> Rules => DetailsEntry.Of<ISetRules<T>>(Service.DataService.GetType()).Single(r => r.Name == name);
 
@@ -244,11 +246,10 @@ namespace Microsoft.LightSwitch.Framework
 
         public T AddNew()
         {
-            var type = Type;
-            var entity = type.CreateNew(this);
+            var entity = Type.CreateNew(this);
             DetailsOf(entity).State = EntityState.Added;
             added.Add(entity);
-            type.Created(entity);
+            Type.Created(entity);
             return entity;
         }
 

@@ -109,7 +109,7 @@ namespace LightSwitchApplication.Tests
         [Fact]
         public void AnEntityMadeWithoutASetGetsItsImplementationFromTheTypeMapping()
         {
-            Assert.NotNull(Host.Application);
+            Assert.NotNull(Host.Application); // started, so the type mapping has reached the runtime
             var client = new Client { Company = "Acme", City = new City { Town = "Springfield" } };
             Assert.Equal("Acme", client.Company);
             Assert.Equal("Springfield", client.City.Town);
