@@ -166,6 +166,10 @@ namespace LightSwitchApplication.Tests
                 var table = ssdl.Elements(s + "EntityType").Single(e => "LightSwitchApplication.Store." + Name(e) == Name(storeSet, "EntityType"));
                 Assert.Equal(scalars, fragment.Elements(m + "ScalarProperty").Select(e => Name(e)).OrderBy(n => n));
                 Assert.All(fragment.Elements(m + "ScalarProperty"), p => Assert.Single(table.Elements(s + "Property"), column => Name(column) == Name(p, "ColumnName")));
+                // Updates and deletes check a rowversion column only when the model makes it a concurrency token.
+                var rowVersions = table.Elements(s + "Property").Where(column => Name(column, "Type") == "rowversion").Select(column => Name(column));
+                Assert.All(fragment.Elements(m + "ScalarProperty").Where(p => rowVersions.Contains(Name(p, "ColumnName"))),
+                    p => Assert.Equal("Fixed", Name(entity.Elements(c + "Property").Single(e => Name(e) == Name(p)), "ConcurrencyMode")));
             }
 
             var relationship = assembly.GetCustomAttribute<EdmRelationshipAttribute>();
