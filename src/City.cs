@@ -147,7 +147,7 @@ namespace LightSwitchApplication
             static DetailsClass()
             {
                 __CityEntry = new EntityDetails<City, DetailsClass>.Entry(__City_CreateNew, __City_Created, __City_AllowSaveWithErrors);
-                EntityStorageProperty<City, DetailsClass, int>.Entry x____ = PropertySetProperties.Id;
+                EntityStorageProperty<City, DetailsClass, int>.Entry initializeEntry = PropertySetProperties.Id;
             }
             
             private static City __City_CreateNew(Microsoft.LightSwitch.Framework.EntitySet<City> es)

@@ -47,7 +47,7 @@ namespace LightSwitchApplication
             
             static DetailsClass()
             {
-                DataWorkspaceDataServiceProperty<LightSwitchApplication.DataWorkspace, LightSwitchApplication.DataWorkspace.DetailsClass, LightSwitchApplication.ApplicationDataService>.Entry _ApplicationData = PropertySetProperties.ApplicationData;
+                DataWorkspaceDataServiceProperty<LightSwitchApplication.DataWorkspace, LightSwitchApplication.DataWorkspace.DetailsClass, LightSwitchApplication.ApplicationDataService>.Entry initializeEntry = PropertySetProperties.ApplicationData;
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
