@@ -53,7 +53,7 @@ namespace LightSwitchApplication
         {
             get
             {
-                return (LightSwitchApplication.DataWorkspace)(object)(this.Details.EntitySet.Details.DataService.Details.DataWorkspace);
+                return (LightSwitchApplication.DataWorkspace)(this.Details.EntitySet.Details.DataService.Details.DataWorkspace);
             }
         }
         #endregion
