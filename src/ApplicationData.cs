@@ -376,26 +376,22 @@ namespace LightSwitchApplication
             #endregion
             private static bool __City_CanInsert(ApplicationDataService d)
             {
-				bool result = true;
-				return result;
+				return true;
             }
 
             private static bool __City_CanUpdate(ApplicationDataService d)
             {
-				bool result = true;
-				return result;
+				return true;
             }
 
             private static bool __City_CanDelete(ApplicationDataService d)
             {
-				bool result = true;
-				return result;
+				return true;
             }
 
             private static bool __City_CanRead(ApplicationDataService d)
             {
-				bool result = true;
-				return result;
+				return true;
             }
 
             private static void __City_Inserting(ApplicationDataService d, City e)
@@ -426,31 +422,26 @@ namespace LightSwitchApplication
 
             private static Expression<Func<City, bool>> __City_Filter(ApplicationDataService d)
             {
-                Expression<Func<City, bool>> result = null;
-                return result;
+                return null;
             }
             private static bool __Clients_CanInsert(ApplicationDataService d)
             {
-				bool result = true;
-				return result;
+				return true;
             }
 
             private static bool __Clients_CanUpdate(ApplicationDataService d)
             {
-				bool result = true;
-				return result;
+				return true;
             }
 
             private static bool __Clients_CanDelete(ApplicationDataService d)
             {
-				bool result = true;
-				return result;
+				return true;
             }
 
             private static bool __Clients_CanRead(ApplicationDataService d)
             {
-				bool result = true;
-				return result;
+				return true;
             }
 
             private static void __Clients_Inserting(ApplicationDataService d, Client e)
@@ -481,8 +472,7 @@ namespace LightSwitchApplication
 
             private static Expression<Func<Client, bool>> __Clients_Filter(ApplicationDataService d)
             {
-                Expression<Func<Client, bool>> result = null;
-                return result;
+                return null;
             }
             private static bool __SaveChanges_CanExecute(ApplicationDataService d, bool r)
             {

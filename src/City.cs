@@ -161,8 +161,7 @@ namespace LightSwitchApplication
             
             private static bool __City_AllowSaveWithErrors(City e)
             {
-                bool result = false;
-                return result;
+                return false;
             }
             
             public DetailsClass()
@@ -255,8 +254,7 @@ namespace LightSwitchApplication
                 
                 private static bool _Id_ComputeIsReadOnly(City e)
                 {
-                    bool result = false;
-                    return result;
+                    return false;
                 }
                 
                 private static void _Id_Validate(City e, Microsoft.LightSwitch.EntityValidationResultsBuilder r)
@@ -287,8 +285,7 @@ namespace LightSwitchApplication
                 
                 private static bool _Address_ComputeIsReadOnly(City e)
                 {
-                    bool result = false;
-                    return result;
+                    return false;
                 }
                 
                 private static void _Address_Validate(City e, Microsoft.LightSwitch.EntityValidationResultsBuilder r)
@@ -319,8 +316,7 @@ namespace LightSwitchApplication
                 
                 private static bool _Town_ComputeIsReadOnly(City e)
                 {
-                    bool result = false;
-                    return result;
+                    return false;
                 }
                 
                 private static void _Town_Validate(City e, Microsoft.LightSwitch.EntityValidationResultsBuilder r)
@@ -351,8 +347,7 @@ namespace LightSwitchApplication
                 
                 private static bool _RowVersion_ComputeIsReadOnly(City e)
                 {
-                    bool result = false;
-                    return result;
+                    return false;
                 }
                 
                 private static void _RowVersion_Validate(City e, Microsoft.LightSwitch.EntityValidationResultsBuilder r)

@@ -256,9 +256,7 @@ namespace LightSwitchApplication
             }
             private static bool __Client_AllowSaveWithErrors(Client e)
             {
-                bool result = false;
-
-                return result;
+                return false;
             }
             #endregion
             #if !(SILVERLIGHT)
@@ -345,9 +343,7 @@ namespace LightSwitchApplication
                 #region Compute IsReadOnly methods
                 private static bool _Id_ComputeIsReadOnly(Client e)
                 {
-                    bool result = false;
-
-                    return result;
+                    return false;
                 }
                 #endregion
                 #region Stub methods
@@ -365,9 +361,7 @@ namespace LightSwitchApplication
                 #region Compute IsReadOnly methods
                 private static bool _Company_ComputeIsReadOnly(Client e)
                 {
-                    bool result = false;
-
-                    return result;
+                    return false;
                 }
                 #endregion
                 #region Stub methods
@@ -385,9 +379,7 @@ namespace LightSwitchApplication
                 #region Compute IsReadOnly methods
                 private static bool _Address_ComputeIsReadOnly(Client e)
                 {
-                    bool result = false;
-
-                    return result;
+                    return false;
                 }
                 #endregion
                 #region Stub methods
@@ -405,9 +397,7 @@ namespace LightSwitchApplication
                 #region Compute IsReadOnly methods
                 private static bool _TaxNumber_ComputeIsReadOnly(Client e)
                 {
-                    bool result = false;
-
-                    return result;
+                    return false;
                 }
                 #endregion
                 #region Stub methods
@@ -425,9 +415,7 @@ namespace LightSwitchApplication
                 #region Compute IsReadOnly methods
                 private static bool _Website_ComputeIsReadOnly(Client e)
                 {
-                    bool result = false;
-
-                    return result;
+                    return false;
                 }
                 #endregion
                 #region Stub methods
@@ -445,9 +433,7 @@ namespace LightSwitchApplication
                 #region Compute IsReadOnly methods
                 private static bool _RowVersion_ComputeIsReadOnly(Client e)
                 {
-                    bool result = false;
-
-                    return result;
+                    return false;
                 }
                 #endregion
                 #region Stub methods
@@ -464,9 +450,7 @@ namespace LightSwitchApplication
                 #region Compute IsReadOnly methods
                 private static bool _City_ComputeIsReadOnly(Client e)
                 {
-                    bool result = false;
-
-                    return result;
+                    return false;
                 }
                 #endregion
                 #region Stub methods
