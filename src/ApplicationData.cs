@@ -368,7 +368,7 @@ namespace LightSwitchApplication
 
             #region Queries
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            private static readonly QueryEntry<ApplicationDataService> ___QueryEntry = new QueryEntry<ApplicationDataService>(
+            private static readonly QueryEntry<ApplicationDataService> __QueryEntry = new QueryEntry<ApplicationDataService>(
                 __Query_Executing,
 				__Query_Executed,
 				__Query_Failed
